@@ -29,6 +29,8 @@ namespace prog1
 		
 		public const int UpperIndex = 4;
 
+		private Vector5[] NullBasedArray;
+
 		public Block4()
 		{
 		  int ib__;
@@ -117,6 +119,8 @@ namespace prog1
 		public const int LowerIndex = 1;
 		
 		public const int UpperIndex = 5;
+
+		private Vector6[] NullBasedArray;
 
 		public Block5()
 		{

@@ -7,6 +7,7 @@ namespace prog1
 	
 	public sealed partial class Vector5 : IEnumerable<double>
 	{
+		private double[] NullBasedArray;
 
 		/// <summary>
 		/// Always holds exactly five elements. The 1-based indexer maps 1..5 to slots 0..4.

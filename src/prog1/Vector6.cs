@@ -7,6 +7,7 @@ namespace prog1
 	
 	public sealed partial class Vector6 : IEnumerable<double>
 	{
+		private double[] NullBasedArray;
 
 		/// <summary>
 		/// Always holds exactly six elements. The indexer maps 1..6 to slots 0..5.
