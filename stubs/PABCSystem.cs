@@ -42,7 +42,7 @@ namespace PABCSystem
 			foreach (object value in values) f.Writer.Write(value);
 		}
 
-		public static void Writeln() => Console.WriteLine();
+		public static void Writeln(Text f) => f.Writer.WriteLine();
 
 		// Flushes and closes the file, so the handle can be assigned again.
 		public static void Close(Text f)

@@ -250,7 +250,7 @@ namespace prog1
 					FirstFileValues[1] = ' ';
 					PABCSystem.PABCSystem.Write(OutputFile, FirstFileValues);
 				}
-				if (row == FirstLength) PABCSystem.PABCSystem.Writeln();
+				PABCSystem.PABCSystem.Writeln(OutputFile);
 			}
 			// The same handle is reused, so it must be closed before it is reassigned to f2.txt.
 			PABCSystem.PABCSystem.Close(OutputFile);
@@ -266,7 +266,7 @@ namespace prog1
 					SecondFileValues[1] = ' ';
 					PABCSystem.PABCSystem.Write(OutputFile, SecondFileValues);
 				}
-				if (row == FirstLength) PABCSystem.PABCSystem.Writeln();
+				PABCSystem.PABCSystem.Writeln(OutputFile);
 			}
 			PABCSystem.PABCSystem.Close(OutputFile);
 		}

@@ -9,7 +9,7 @@ namespace Program1.Tests
 	public class ProgramTests
 	{
 		[Fact]
-		public void MainReplacesBothFilesWithTwentyNumbersEach()
+		public void MainReplacesBothFilesWithFourRowsOfFiveNumbers()
 		{
 			string folder = Directory.CreateTempSubdirectory().FullName;
 			string previous = Directory.GetCurrentDirectory();
@@ -25,12 +25,18 @@ namespace Program1.Tests
 			}
 			string first = File.ReadAllText(Path.Combine(folder, "f1.txt"));
 			string second = File.ReadAllText(Path.Combine(folder, "f2.txt"));
-			foreach (string text in new[] { first, second })
+			foreach (string name in new[] { "f1.txt", "f2.txt" })
 			{
-				Assert.EndsWith(" ", text);
-				string[] values = text.TrimEnd(' ').Split(' ');
-				Assert.Equal(20, values.Length);
-				Assert.All(values, v => Assert.InRange(int.Parse(v), -5, 5));
+				// Four rows of five values, each value followed by a space.
+				string[] rows = File.ReadAllLines(Path.Combine(folder, name));
+				Assert.Equal(4, rows.Length);
+				foreach (string row in rows)
+				{
+					Assert.EndsWith(" ", row);
+					string[] values = row.TrimEnd(' ').Split(' ');
+					Assert.Equal(5, values.Length);
+					Assert.All(values, v => Assert.InRange(int.Parse(v), -5, 5));
+				}
 			}
 			Assert.NotEqual(first, second);
 		}
