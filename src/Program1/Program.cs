@@ -33,29 +33,29 @@ namespace prog1
 
 		public Block4()
 		{
-		  int ib__;
-		  ib__ = 0;
+		  int i;
+		  i = 0;
 		  this.NullBasedArray = new Vector5[UpperIndex];
 		  while (true)
 		  {
 		    // Slots 0..3 are filled, so every element is non-null after construction.
-		    if (ib__ >= UpperIndex) break;
-		    this.NullBasedArray[ib__] = new Vector5();
+		    if (i >= UpperIndex) break;
+		    this.NullBasedArray[i] = new Vector5();
 		    // The step is one, capped at UpperIndex, so the loop reaches exactly UpperIndex and
 		    // stops.
-		    ib__ = (int)System.Math.Min((long)UpperIndex, ib__ + 1L);
+		    i = (int)System.Math.Min((long)UpperIndex, i + 1L);
 		  }
 		}
 		
 		public  Block4 Clone()
 		{
 			Block4 result = new Block4();
-			int ib__ = 0;
-			while (ib__ < UpperIndex)
+			int i = 0;
+			while (i < UpperIndex)
 			{
 				// Each row is copied, so the clone shares no Vector5 with the source.
-				result.NullBasedArray[ib__] = NullBasedArray[ib__].Clone();
-				ib__++;
+				result.NullBasedArray[i] = NullBasedArray[i].Clone();
+				i++;
 			}
 			return result;
 		}
@@ -124,27 +124,27 @@ namespace prog1
 
 		public Block5()
 		{
-		  int ib__;
-		  ib__ = 0;
+		  int i;
+		  i = 0;
 		  this.NullBasedArray = new Vector6[UpperIndex];
 		  while (true)
 		  {
-		    if (ib__ >= UpperIndex) break;
+		    if (i >= UpperIndex) break;
 		    // Slots 0..4 are filled, so every element is non-null after construction.
-		    this.NullBasedArray[ib__] = new Vector6();
-		    ib__ = (int)System.Math.Min((long)UpperIndex, ib__ + 1L);
+		    this.NullBasedArray[i] = new Vector6();
+		    i = (int)System.Math.Min((long)UpperIndex, i + 1L);
 		  }
 		}
 		
 		public  Block5 Clone()
 		{
 			Block5 result = new Block5();
-			int ib__ = 0;
-			while (ib__ < UpperIndex)
+			int i = 0;
+			while (i < UpperIndex)
 			{
 				// Each row is copied, so the clone shares no Vector6 with the source.
-				result.NullBasedArray[ib__] = NullBasedArray[ib__].Clone();
-				ib__++;
+				result.NullBasedArray[i] = NullBasedArray[i].Clone();
+				i++;
 			}
 			return result;
 		}
