@@ -43,7 +43,7 @@ namespace prog1
 		    this.NullBasedArray[i] = new Vector5();
 		    // The step is one, capped at UpperIndex, so the loop reaches exactly UpperIndex and
 		    // stops.
-		    i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+		    i = System.Math.Min(UpperIndex, i + 1);
 		  }
 		}
 		
@@ -91,7 +91,7 @@ namespace prog1
 			{
 				if (!(i < UpperIndex)) break;
 				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return false;
-				i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return true;
 		}
@@ -107,7 +107,7 @@ namespace prog1
 			{
 				if (!(i < UpperIndex)) break;
 				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return true;
-				i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return false;
 		}
@@ -132,7 +132,7 @@ namespace prog1
 		    if (i >= UpperIndex) break;
 		    // Slots 0..4 are filled, so every element is non-null after construction.
 		    this.NullBasedArray[i] = new Vector6();
-		    i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+		    i = System.Math.Min(UpperIndex, i + 1);
 		  }
 		}
 		
@@ -178,7 +178,7 @@ namespace prog1
 			{
 				if (!(i < UpperIndex)) break;
 				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return false;
-				i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return true;
 		}
@@ -191,7 +191,7 @@ namespace prog1
 			{
 				if (!(i < UpperIndex)) break;
 				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return true;
-				i = (int)System.Math.Min((long)UpperIndex, i + 1L);
+				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return false;
 		}

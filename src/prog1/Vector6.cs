@@ -58,7 +58,7 @@ namespace prog1
 			{
 				if (!(i < 6)) break;
 				if (!(a.NullBasedArray[i] == b.NullBasedArray[i])) return false;
-				i = (int)System.Math.Min((long)(6), i + 1L);
+				i = System.Math.Min(6, i + 1);
 			}
 			return true;
 		}
@@ -71,7 +71,7 @@ namespace prog1
 			{
 				if (!(i < 6)) break;
 				if (!(a.NullBasedArray[i] == b.NullBasedArray[i])) return true;
-				i = (int)System.Math.Min((long)(6), i + 1L);
+				i = System.Math.Min(6, i + 1);
 			}
 			return false;
 		}
