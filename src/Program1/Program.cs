@@ -90,7 +90,7 @@ namespace prog1
 			while (true)
 			{
 				if (!(i < UpperIndex)) break;
-				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return false;
+				if (a.NullBasedArray[i] != b.NullBasedArray[i]) return false;
 				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return true;
@@ -106,7 +106,7 @@ namespace prog1
 			while (true)
 			{
 				if (!(i < UpperIndex)) break;
-				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return true;
+				if (a.NullBasedArray[i] != b.NullBasedArray[i]) return true;
 				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return false;
@@ -177,7 +177,7 @@ namespace prog1
 			while (true)
 			{
 				if (!(i < UpperIndex)) break;
-				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return false;
+				if (a.NullBasedArray[i] != b.NullBasedArray[i]) return false;
 				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return true;
@@ -190,7 +190,7 @@ namespace prog1
 			while (true)
 			{
 				if (!(i < UpperIndex)) break;
-				if (a.NullBasedArray[i].Clone() != b.NullBasedArray[i].Clone()) return true;
+				if (a.NullBasedArray[i] != b.NullBasedArray[i]) return true;
 				i = System.Math.Min(UpperIndex, i + 1);
 			}
 			return false;
